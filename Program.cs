@@ -18,7 +18,7 @@ switch (args.Length > 0 ? args[0] : "")
 }
 
 new ServerLogic().Start();
-Console.WriteLine($"scene {SceneManager.loadedScene}, host {NetworkManager.Singleton.IsHost}");
+Console.WriteLine($"scene {SceneManager.loadedScene}, {(NetworkManager.Singleton.IsHost ? "host" : "client")}");
 
 Console.WriteLine($"cameras on: local {StartCamera(true).gameObject.activeSelf}, other {StartCamera(false).gameObject.activeSelf}");
 
