@@ -1,4 +1,3 @@
-// The start: plays the Unity editor's part
 using System;
 using MLAPI;
 using UnityEngine;
@@ -52,10 +51,8 @@ public partial class Program
         Input.axes["Horizontal"] = float.Parse(values[0]);
         Input.axes["Vertical"] = float.Parse(values[1]);
 
-        if (values.Length > 2)
-        {
-            player.SendMessage("OnCollisionStay2D", new Collision2D { collider = new Collider2D { tag = values[2] } });
-        }
+        var touching = values.Length > 2;
+        player.SendMessage(touching ? "OnCollisionStay2D" : "OnCollisionExit2D", new Collision2D { collider = new Collider2D { tag = touching ? values[2] : "Ground" } });
 
         player.SendMessage("Update");
         player.SendMessage("FixedUpdate");

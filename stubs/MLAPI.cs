@@ -1,4 +1,4 @@
-// Stand-in for MLAPI, Unity's networking library: records how the game started, connects nothing
+// Stand-in for MLAPI: records how the game started, connects nothing
 using UnityEngine;
 
 namespace MLAPI

@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: no loop, rendering or physics beyond velocity (mass 1, steps of 0.02 s)
+// Stand-in for the Unity engine: physics is velocity only, mass 1, steps of 0.02 s
 using System.Collections.Generic;
 using System.Reflection;
 
@@ -11,7 +11,7 @@ namespace UnityEngine
         public void SendMessage(string methodName, object value = null)
         {
             var method = GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-            method.Invoke(this, value == null ? null : new[] { value });
+            method?.Invoke(this, value == null ? null : new[] { value });
         }
     }
 

@@ -39,11 +39,9 @@ public class Tests
         Frame(player, "-1,0");
         Frame(player, "-1,0");
         Frame(player, "-1,0");
-        var speed = player.rb.velocity.x;
         Frame(player, "-1,0");
 
-        Assert.True(speed < -player.maxSpeed);
-        Assert.Equal(speed, player.rb.velocity.x);
+        Assert.Equal(-3f, player.rb.velocity.x);
         Assert.Equal(180f, player.Graphics.transform.localRotation.y);
         Frame(player, "1,0");
         Assert.Equal(0f, player.Graphics.transform.localRotation.y);
@@ -61,6 +59,8 @@ public class Tests
         Assert.Equal(0f, player.rb.velocity.y);
         Frame(player, "0,1,Ground");
         Assert.Equal(player.jumpForce, player.rb.velocity.y);
+        Frame(player, "0,1,Wall");
+        Frame(player, "0,0,Ground");
         Frame(player, "0,1");
         Assert.Equal(player.jumpForce, player.rb.velocity.y);
     }

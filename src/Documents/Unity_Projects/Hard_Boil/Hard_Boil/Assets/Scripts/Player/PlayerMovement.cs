@@ -99,4 +99,12 @@ public class PlayerMovement : NetworkBehaviour
             grounded = true;
         }
     }
+
+    void OnCollisionExit2D(Collision2D collision)
+    {
+        if (collision.collider.tag == "Ground")
+        {
+            grounded = false;
+        }
+    }
 }
