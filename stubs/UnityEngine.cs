@@ -11,7 +11,7 @@ namespace UnityEngine
         public void SendMessage(string methodName, object value = null)
         {
             var method = GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-            method?.Invoke(this, value == null ? null : new[] { value });
+            method.Invoke(this, value == null ? null : new[] { value });
         }
     }
 
