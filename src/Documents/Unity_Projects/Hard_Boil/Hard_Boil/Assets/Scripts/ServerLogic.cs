@@ -11,9 +11,7 @@ public class ServerLogic : NetworkBehaviour
     /// </summary>
     public void Start()
     {
-        var connection = PlayerPrefs.GetInt(this.connection);
-
-        switch (connection)
+        switch (PlayerPrefs.GetInt(connection))
         {
             case 0:
                 Host();
